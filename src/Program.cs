@@ -14,19 +14,23 @@ namespace RemoteTouchpad {
         static void Main() {
             Thread.CurrentThread.Priority = ThreadPriority.AboveNormal;
             RadioMode startRadioMode = RadioMode.Off;
-            if(BthGetMode(ref startRadioMode) == 0 && startRadioMode == RadioMode.Off) {
+            bool radioModeKnown = BthGetMode(ref startRadioMode) == 0;
+            if(radioModeKnown && startRadioMode == RadioMode.Off) {
                 BthSetMode(RadioMode.Discoverable);
             }
             FormBase currentForm = new TouchpadForm();
             do {
                 currentForm.ShowDialog();
+                currentForm.Dispose();
                 switch(currentForm.Result) {
                     case Results.LoadPresentation: currentForm = new PresentationForm(); break;
                     case Results.LoadTouchpad: currentForm = new TouchpadForm(); break;
                     default: currentForm = null; break;
                 }
             } while(currentForm != null);
-            BthSetMode(startRadioMode);
+            if(radioModeKnown) {
+                BthSetMode(startRadioMode);
+            }
         }
     }
 }

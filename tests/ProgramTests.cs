@@ -10,16 +10,16 @@ namespace RemoteTouchpad {
     public class ProgramTests {
         [DllImport("BthUtil.dll")] static extern int BthGetMode(ref int pdwMode);
 
-        // Runs the program as a user would, a timer in its loop handling the topmost window each time.
         [Fact]
         public void ProgramRunsFromTouchpadThroughSettingsAndPresentationToExit() {
             new Settings()["btPort"] = "";
             Process pc = Process.Start("socat", "-u -T 10 pty,raw,echo=0,link=rtpad CREATE:received");
             string seen = "";
             int during = -1, after = -1;
+            Form top = null;
             Timer timer = new Timer() { Interval = 200, Enabled = true };
             timer.Tick += (sender, e) => {
-                Form top = Application.OpenForms[Application.OpenForms.Count - 1];
+                top = Application.OpenForms[Application.OpenForms.Count - 1];
                 Assert.True(seen.Length < 100, "the windows keep coming");
                 BthGetMode(ref during);
                 seen += top.GetType().Name + " ";
@@ -44,11 +44,12 @@ namespace RemoteTouchpad {
             typeof(FormBase).Assembly.EntryPoint.Invoke(null, null);
             timer.Dispose();
             BthGetMode(ref after);
-            System.Threading.Thread.Sleep(500);
+            pc.WaitForExit(500);
             pc.Kill();
             Assert.Equal("MessageBoxForm TouchpadForm SettingsForm TouchpadForm PresentationForm ", seen);
             Assert.Equal("rtMove 10 -4\r\nrtClick\r\nrtPrev\r\nrtNext\r\n", File.ReadAllText("received").Replace("rtPing\r\n", ""));
             Assert.Equal(new[] { 2, 0 }, new[] { during, after });
+            Assert.True(top.IsDisposed);
         }
     }
 }
