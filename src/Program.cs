@@ -7,7 +7,7 @@ namespace RemoteTouchpad {
         // https://learn.microsoft.com/en-us/windows/win32/devnotes/bthgetmode
         // https://learn.microsoft.com/en-us/windows/win32/devnotes/bthsetmode
         [DllImport("BthUtil.dll")] static extern int BthGetMode(ref RadioMode pdwMode);
-        [DllImport("BthUtil.dll")] static extern int BthSetMode(RadioMode pdwMode);
+        [DllImport("BthUtil.dll")] static extern int BthSetMode(RadioMode dwMode);
         private enum RadioMode : int {Off = 0, On = 1, Discoverable = 2}
 
         [MTAThread]
