@@ -8,9 +8,8 @@ namespace RemoteTouchpad.Properties {
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         public static System.Resources.ResourceManager ResourceManager {
             get {
-                if((object.ReferenceEquals(_resMgr,null))) {
-                    System.Resources.ResourceManager tmp = new System.Resources.ResourceManager("RemoteTouchpad.Properties.Resources", typeof(Resources).Assembly);
-                    _resMgr = tmp;
+                if(object.ReferenceEquals(_resMgr, null)) {
+                    _resMgr = new System.Resources.ResourceManager("RemoteTouchpad.Properties.Resources", typeof(Resources).Assembly);
                 }
                 return _resMgr;
             }
